@@ -16,20 +16,20 @@ namespace Capacitor_Selection_Tool
     {
 
         //error flags
-        private Int32 ssr_error_flag;
         /// <summary>
         /// Each flag holds 1 for a rejected input and 0 otherwise. Calculate_Click shows nothing
         /// while any flag is 1.
         /// </summary>
+        private Int32 ssr_error_flag;
         private Int32 voltage_error_flag;
         private Int32 current_error_flag;
         private Int32 length_error_flag;
 
         //user input value holders
-        float voltage_value;
         /// <summary>
         /// These hold the last accepted values. A rejected input does not overwrite them.
         /// </summary>
+        float voltage_value;
         float current_value;
         float cable_length_value;
 
